@@ -1,0 +1,11 @@
+namespace WcfTestService
+{
+    using System.ServiceModel;
+
+    [ServiceContract]
+    public interface IService1
+    {
+        [OperationContract]
+        string GetData(int value);
+    }
+}
