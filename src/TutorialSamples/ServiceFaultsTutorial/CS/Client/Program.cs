@@ -58,8 +58,8 @@ namespace WcfClient
                         Console.WriteLine("Response took {0} milliseconds", watch.ElapsedMilliseconds);
                         watch.Reset();
                     }
-                    ConsoleKeyInfo x = Console.ReadKey();
-                    if (x.Key == ConsoleKey.Escape)
+                    ConsoleKeyInfo keyInfo = Console.ReadKey();
+                    if (keyInfo.Key == ConsoleKey.Escape)
                     {
                         break;
                     }
